@@ -9,11 +9,7 @@ namespace LlenadoMatrizMetro
     public partial class Form1 : Form
     {
         
-		private string[] nombres;
-		
 		private double[,] distancias;
-		
-		private double[,] distanciasteoricas;
 		
 		private int i;
 		private string correspondencia;
@@ -49,6 +45,8 @@ namespace LlenadoMatrizMetro
         {
            
             InitializeComponent();
+            corresponde.Items.CopyTo(nombres,0);
+            distancias=distanciasteoricas;
         }
 		void button1_Click(object sender, EventArgs e)
 		{
@@ -128,6 +126,7 @@ namespace LlenadoMatrizMetro
 		void button5_Click(object sender, EventArgs e)
 		{
 		    empezar=int.Parse(cEmpezar1.Text);
+		    auxNew="distancias["+empezar+"]= new Array(";
 			do
 		    {
 		        // The increment runs before the test, so this moves past the current column to the
@@ -188,6 +187,7 @@ namespace LlenadoMatrizMetro
 		       }
 		       else{
 		            MessageBox.Show("Terminaste");
+		            return;
 		       }
 		    }
 		   
