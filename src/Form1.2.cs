@@ -63,7 +63,8 @@ namespace LlenadoMatrizMetro
 		void button2_Click(object sender, EventArgs e)
 		{
 			// Columns follow the combo's item order, so the list order must match the index order
-			// of nombres.
+			// of nombres. With no station picked, nothing is added.
+			if(corresponde.SelectedIndex<0){return;}
 			distancias[i,corresponde.SelectedIndex]=1;
 			detalle.Text="AGREGADA";
 			
@@ -94,8 +95,8 @@ namespace LlenadoMatrizMetro
 				MessageBox.Show("terminada");
 			}
 			estacion.Text=nombres[i];
-			// Clear the next row before it is edited.
-			for(int j=0;j<195;j++){distancias[i,j]=0;}
+			// Clear the next row before it is edited; after the wrap, row 0 keeps its marks for Tiempos.
+			if(i>0){for(int j=0;j<195;j++){distancias[i,j]=0;}}
 			
 			contador.Text=i.ToString();
 	       
@@ -127,13 +128,14 @@ namespace LlenadoMatrizMetro
 		{
 		    empezar=int.Parse(cEmpezar1.Text);
 		    auxNew="distancias["+empezar+"]= new Array(";
+		    quever=-1;
 			do
 		    {
-		        // The increment runs before the test, so this moves past the current column to the
-		        // next nonzero cell in the row.
+		        // The increment runs before the test, so from -1 this finds the first nonzero cell in
+		        // the row, or stops at the last column.
 		        quever++;
 		    }
-			while(distanciasteoricas[empezar,quever] == 0);
+			while(quever<194 && distanciasteoricas[empezar,quever] == 0);
 		    
 		    label1.Text="De "+nombres[empezar]+" a "+nombres[quever];
 		}

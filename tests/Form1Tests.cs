@@ -85,11 +85,14 @@ namespace LlenadoMatrizMetro.Tests
         [Fact]
         public void SiguienteAfterTheLastStationWrapsToTheFirst()
         {
+            Connect(0, 1);
             Connect(194);
 
             Assert.Equal(new[] { "terminada" }, Click("matriz"));
             Assert.Equal("Acatitla", Find<Label>("estacion").Text);
             Assert.Equal("0", Find<TextBox>("contador").Text);
+            Type("comprueba", "0");
+            Assert.Equal(new[] { "Acatitla con Aculco" }, Click("button3"));
         }
 
         [Fact]
@@ -117,6 +120,14 @@ namespace LlenadoMatrizMetro.Tests
             string row = Row(j => "," + (j == 134 ? "120" : j == 163 ? "90" : "0"));
             Assert.Equal("distancias[0]= new Array(" + row + "); <!--Acatitla - 0\n", Find<RichTextBox>("cMatriz").Text);
             Assert.Equal("1", Find<TextBox>("cEmpezar1").Text);
+
+            // A new start looks from the first column, and a station with no connection doesn't crash.
+            Connect(134, 0);
+            Type("cEmpezar1", "134");
+            Click("bEmpezar1");
+            Assert.Equal("De Peñón Viejo a Acatitla", Find<Label>("label1").Text);
+            Type("cEmpezar1", "5");
+            Click("bEmpezar1");
         }
 
         [Fact]
