@@ -124,7 +124,7 @@ namespace LlenadoMatrizMetro
 	       
 		}
 		
-		void button5_Click(object sender, EventArgs e)
+		void bEmpezar1_Click(object sender, EventArgs e)
 		{
 		    empezar=int.Parse(cEmpezar1.Text);
 		    auxNew="distancias["+empezar+"]= new Array(";
@@ -199,7 +199,7 @@ namespace LlenadoMatrizMetro
 		    
 		    
 		}
-		void button5_Click_1(object sender, EventArgs e)
+		void button5_Click(object sender, EventArgs e)
 		{
 		    // Only the output text is cleared. The matrix and the current position stay as they
 		    // are.
@@ -597,7 +597,7 @@ namespace LlenadoMatrizMetro
 			this.bEmpezar1.TabIndex = 11;
 			this.bEmpezar1.Text = "Empezar";
 			this.bEmpezar1.UseVisualStyleBackColor = true;
-			this.bEmpezar1.Click += new System.EventHandler(this.button5_Click);
+			this.bEmpezar1.Click += new System.EventHandler(this.bEmpezar1_Click);
 			// 
 			// ctiemposeg
 			// 
@@ -631,7 +631,7 @@ namespace LlenadoMatrizMetro
 			this.button5.TabIndex = 14;
 			this.button5.Text = "Limpiar";
 			this.button5.UseVisualStyleBackColor = true;
-			this.button5.Click += new System.EventHandler(this.button5_Click_1);
+			this.button5.Click += new System.EventHandler(this.button5_Click);
 			// 
 			// Form1
 			// 
