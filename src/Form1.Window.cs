@@ -9,8 +9,6 @@ namespace LlenadoMatrizMetro
     public partial class Form1 : Form
     {
         
-		private double[,] distancias;
-		
 		private int i;
 		private string correspondencia;
 		private string aux;
@@ -46,7 +44,6 @@ namespace LlenadoMatrizMetro
            
             InitializeComponent();
             corresponde.Items.CopyTo(nombres,0);
-            distancias=distanciasteoricas;
         }
 		void button1_Click(object sender, EventArgs e)
 		{
@@ -58,14 +55,14 @@ namespace LlenadoMatrizMetro
 			
 			// Clear this station's row so marks from an earlier pass don't carry over. All row
 			// loops use 195 columns and must agree.
-			for(int j=0;j<195;j++){distancias[i,j]=0;}
+			for(int j=0;j<195;j++){distanciasteoricas[i,j]=0;}
 		}
 		void button2_Click(object sender, EventArgs e)
 		{
 			// Columns follow the combo's item order, so the list order must match the index order
 			// of nombres. With no station picked, nothing is added.
 			if(corresponde.SelectedIndex<0){return;}
-			distancias[i,corresponde.SelectedIndex]=1;
+			distanciasteoricas[i,corresponde.SelectedIndex]=1;
 			detalle.Text="AGREGADA";
 			
 			
@@ -79,7 +76,7 @@ namespace LlenadoMatrizMetro
 			{
 				// Every value is followed by a comma, so a row reads like "{0,1,0,...,0,}; //name
 				// - 3".
-				correspondencia+=distancias[i,j]+",";
+				correspondencia+=distanciasteoricas[i,j]+",";
 			}
 			
 		    correspondencia=correspondencia+"}; //"+nombres[i]+" - "+i+"\n";
@@ -96,7 +93,7 @@ namespace LlenadoMatrizMetro
 			}
 			estacion.Text=nombres[i];
 			// Clear the next row before it is edited; after the wrap, row 0 keeps its marks for Tiempos.
-			if(i>0){for(int j=0;j<195;j++){distancias[i,j]=0;}}
+			if(i>0){for(int j=0;j<195;j++){distanciasteoricas[i,j]=0;}}
 			
 			contador.Text=i.ToString();
 	       
@@ -111,7 +108,7 @@ namespace LlenadoMatrizMetro
 		{
 			for(int j=0;j<195;j++)
 			{
-				if(distancias[int.Parse(comprueba.Text),j]>0)
+				if(distanciasteoricas[int.Parse(comprueba.Text),j]>0)
 				{
 					MessageBox.Show(nombres[int.Parse(comprueba.Text)]+" con "+nombres[j]);
 				}
